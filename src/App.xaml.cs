@@ -1,0 +1,7 @@
+using System.Windows;
+
+namespace EvmeRo.Desktop;
+
+public partial class App : Application
+{
+}
